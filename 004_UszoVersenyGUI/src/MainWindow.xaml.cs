@@ -12,7 +12,7 @@ namespace UszoVersenyGUI
         public MainWindow()
         {   
             InitializeComponent();
-            string path = @"C:\Users\dalrelix\Desktop\C#\ProgaOra\20250214\Feladat\uszoverseny.csv";
+            string path = "uszoverseny.csv";
             Eredmeny.AdatokBetoltese(path);
             // Items are added in the same order as eredmenyek, so the selected index points at the
             // matching record.

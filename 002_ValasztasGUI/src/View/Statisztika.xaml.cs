@@ -38,19 +38,16 @@ namespace ValasztasGUI.View
             var ossz = (double)totalszavazatok / jogosult * 100;
             this.szazalekTextBox.Text = ossz.ToString("0.##");
 
-            // The share counts candidates per party, not their votes, and multiplies by 10000
-            // instead of 100. Example: 2 of 4 candidates over 200 total votes gives 2/200*10000 =
-            // 100.
+            // A party's share is the sum of its candidates' votes over all votes.
             var result = (from k in Eredmeny.kepviselok
                           group k by k.Part into g
                           select new { Part = g.Key,
-                          Szazalek = ((double)g.Count() / totalszavazatok) * 10000})
+                          Szazalek = ((double)g.Sum(x => x.Szavazat) / totalszavazatok) * 100})
                           .OrderByDescending(x => x.Szazalek)
                           .Select(x => (x.Part, x.Szazalek))
                           .ToList();
 
-            // Results are appended without clearing, so pressing the button again repeats the
-            // list.
+            szavazatiaranyokListBox.Items.Clear();
             foreach (var r in result)
                 szavazatiaranyokListBox.Items.Add((r.Part=="-"?"független":r.Part) + " " + r.Szazalek.ToString("0.##") + "%");
         }
