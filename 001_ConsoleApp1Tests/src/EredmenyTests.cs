@@ -68,5 +68,17 @@ namespace ConsoleApp1.Tests
             Assert.AreEqual("3;C;1978;3;férfi;4100;2300,75;DE\n5;E;1982;5;nő;3600;2000;FR\n1;A;1980;1;férfi;3500;1850,5;HU\n",
                 Kiiras(Eredmeny.OrszagonkentiLegjobb));
         }
+
+        [TestMethod]
+        public void AdatokBetoltese_reads_point_decimals_under_a_point_culture_and_crlf_lines()
+        {
+            CultureInfo.CurrentCulture = new CultureInfo("en-US");
+            string path = Path.Combine(mappa, "crlf.csv");
+            File.WriteAllText(path, "1;A;1980;1;1;3500;1850.5;HU\r\n2;B;1985;2;0;2800;1500.25;HU");
+            Eredmeny.maszoList.Clear();
+            Eredmeny.AdatokBetoltese(path);
+            Assert.AreEqual(1675.375, Eredmeny.AtlagosIdo(), 1e-9);
+            Assert.AreEqual("1;A;1980;1;férfi;3500;1850.5;HU\n", Kiiras(Eredmeny.OrszagonkentiLegjobb));
+        }
     }
 }

@@ -70,9 +70,9 @@ namespace ValasztasGUI
             legtöbb.Add(legnagyobb);
             foreach (var k in kepviselok)
             {
-                // A tie is added only when both names differ from the leader's, so a tied
-                // candidate sharing either surname or first name with the leader is not listed.
-                if (k.Szavazat == legnagyobb.Szavazat && k.KeresztNev != legnagyobb.KeresztNev && k.VezetekNev != legnagyobb.VezetekNev)
+                // A tie is added when its full name differs from the leader's, so the leader is
+                // not listed twice.
+                if (k.Szavazat == legnagyobb.Szavazat && (k.KeresztNev != legnagyobb.KeresztNev || k.VezetekNev != legnagyobb.VezetekNev))
                 {
                     legtöbb.Add(k);
                 }
@@ -89,8 +89,8 @@ namespace ValasztasGUI
         public static List<Kepviselo> LoadFromTxt(string path)
         {
             List<Kepviselo> kepviselok = new List<Kepviselo>();
-            FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read);
-            StreamReader sr = new StreamReader(fs);
+            using FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read);
+            using StreamReader sr = new StreamReader(fs);
             // Splitting on '\n' alone leaves '\r' on Windows line endings; blank lines, including
             // the empty piece after a final newline, are skipped below.
             string[] readdata = sr.ReadToEnd().Split('\n');
@@ -162,10 +162,20 @@ namespace ValasztasGUI
         private void keruletButton_Click(object sender, RoutedEventArgs e)
         {
             keruletListBox.Items.Clear();
+            if (Eredmeny.kepviselok == null)
+            {
+                MessageBox.Show("Az adatok nem kerültek importálásra!", "Hiba", MessageBoxButton.OK, MessageBoxImage.Hand);
+                return;
+            }
+            // The district box is editable, so its text is checked before it is compared.
+            if (!int.TryParse(valasztokeruletSzamaTextBox.Text, out int kerulet))
+            {
+                MessageBox.Show("Hiba a választókerület megadásában!", "Hiba", MessageBoxButton.OK, MessageBoxImage.Hand);
+                return;
+            }
             foreach (var k in Eredmeny.kepviselok)
             {
-                // The district box is editable; non-numeric or empty text throws here.
-                if (k.Kerulet == Convert.ToInt32(valasztokeruletSzamaTextBox.Text))
+                if (k.Kerulet == kerulet)
                 {
                     this.keruletListBox.Items.Add(k.TeljesNev());
                 }
@@ -180,7 +190,15 @@ namespace ValasztasGUI
 
             string path = ofd.FileName;
 
-            Eredmeny.kepviselok = Kepviselo.LoadFromTxt(path);
+            try
+            {
+                Eredmeny.kepviselok = Kepviselo.LoadFromTxt(path);
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("Hiba a fájl beolvasásában!", "Hiba", MessageBoxButton.OK, MessageBoxImage.Hand);
+                return;
+            }
             this.jeloltekListBox.Items.Clear();
             foreach (var k in Eredmeny.kepviselok)
             {
@@ -195,7 +213,10 @@ namespace ValasztasGUI
 
         private void Nyertesek_Click(object sender, RoutedEventArgs e)
         {
-            Kepviselo.ValosztokeruletiGyoztesek(Eredmeny.kepviselok);
+            if (Eredmeny.kepviselok != null)
+                Kepviselo.ValosztokeruletiGyoztesek(Eredmeny.kepviselok);
+            else
+                MessageBox.Show("Az adatok nem kerültek importálásra!", "Hiba", MessageBoxButton.OK, MessageBoxImage.Hand);
         }
 
         private void Statisztika_Click(object sender, RoutedEventArgs e)

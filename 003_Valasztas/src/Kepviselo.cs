@@ -24,8 +24,8 @@ namespace Valasztas
         public static List<Kepviselo> LoadFromTxt(string path)
         {
             List<Kepviselo> lista = new List<Kepviselo>();
-            FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read);
-            StreamReader sr = new StreamReader(fs);
+            using FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read);
+            using StreamReader sr = new StreamReader(fs);
             // Splitting on '\n' can leave a trailing '\r' on each line; the Trim below removes it
             // before the fields are parsed.
             string[] inputTomb = sr.ReadToEnd().Split('\n');

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -26,9 +27,9 @@ namespace UszoVersenyGUI
                     int szulev = int.Parse(adat[2]);
                     int szulho = int.Parse(adat[3]);
                     int nem = int.Parse(adat[4]);
-                    // The '.' is replaced with ',' before conversion, so "48.25" is read as
-                    // "48,25" under the current culture's separator.
-                    double uszoido = Convert.ToDouble(adat[5].Replace('.', ','));
+                    // The ',' is replaced with '.' and the time is read in the invariant culture,
+                    // so "48.25" and "48,25" are both 48.25 whatever the current culture.
+                    double uszoido = Convert.ToDouble(adat[5].Replace(',', '.'), CultureInfo.InvariantCulture);
                     Uszo u = new Uszo(int.Parse(adat[0].Trim()), unev, szulev, szulho, nem, uszoido);
                     eredmenyek.Add(u);
                 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 
@@ -11,7 +12,7 @@ namespace ConsoleApp1
         public static void AdatokBetoltese(string path)
         {
             // Splits on '\n' only, so a file with "\r\n" endings leaves '\r' on the last field of
-            // each line, which ends up stored in orszag.
+            // each line; orszag is trimmed of it.
             string[] Beolvasott = File.ReadAllText(path).Split('\n');
             foreach (var sor in Beolvasott)
             {
@@ -25,8 +26,8 @@ namespace ConsoleApp1
                 int sho = Convert.ToInt32(darab[3]);
                 int nem = Convert.ToInt32(darab[4]);
                 int magassag = Convert.ToInt32(darab[5]);
-                double ido = Convert.ToDouble(darab[6].Replace('.', ','));
-                string orszag = darab[7];
+                double ido = Convert.ToDouble(darab[6].Replace(',', '.'), CultureInfo.InvariantCulture);
+                string orszag = darab[7].Trim();
                 Maszo Maszo = new Maszo(azon, nev, szev, sho, nem, magassag, ido, orszag);
                 maszoList.Add(Maszo);
             }

@@ -47,6 +47,15 @@ namespace UszoVersenyGUI.Tests
         }
 
         [TestMethod]
+        public void AdatokBetoltese_reads_point_decimals_under_a_point_culture()
+        {
+            CultureInfo.CurrentCulture = new CultureInfo("en-US");
+            Eredmeny.eredmenyek.Clear();
+            Eredmeny.AdatokBetoltese("uszoverseny.csv");
+            Assert.AreEqual(50.25, Eredmeny.AtlagosUszasiIdo(), 1e-9);
+        }
+
+        [TestMethod]
         public void Gyorsak_writes_the_swimmers_under_50()
         {
             Eredmeny.Gyorsak();
