@@ -109,7 +109,7 @@ namespace ValasztasGUI
             return kepviselok;
         }
 
-        public static void ValosztokeruletiGyoztesek(List<Kepviselo> kepviselok)
+        public static void ValasztokeruletiGyoztesek(List<Kepviselo> kepviselok)
         {
             // OrderBy is stable, so sorting by votes and then by district leaves each district's
             // candidates in ascending vote order; GroupBy keeps that order, so Last() is the top
@@ -141,7 +141,7 @@ namespace ValasztasGUI
            Close();
         }
 
-        private void informatoin_Click(object sender, RoutedEventArgs e)
+        private void information_Click(object sender, RoutedEventArgs e)
         {
             MessageBox.Show("Helyhatósági választásokat elemző program", "Névjegy");
         }
@@ -214,7 +214,7 @@ namespace ValasztasGUI
         private void Nyertesek_Click(object sender, RoutedEventArgs e)
         {
             if (Eredmeny.kepviselok != null)
-                Kepviselo.ValosztokeruletiGyoztesek(Eredmeny.kepviselok);
+                Kepviselo.ValasztokeruletiGyoztesek(Eredmeny.kepviselok);
             else
                 MessageBox.Show("Az adatok nem kerültek importálásra!", "Hiba", MessageBoxButton.OK, MessageBoxImage.Hand);
         }

@@ -96,7 +96,7 @@ namespace Valasztas
 
         }
 
-        public static void ValosztokeruletiGyoztesek(List<Kepviselo> kepviselok)
+        public static void ValasztokeruletiGyoztesek(List<Kepviselo> kepviselok)
         {
             // The second orderby replaces the first, so grouping by district alone does not
             // guarantee the highest vote count is last in each group.

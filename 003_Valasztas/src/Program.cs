@@ -20,7 +20,7 @@ namespace Valasztas
             Kepviselo.Legtobb(kepviselok);
             Console.WriteLine("A kepviselok.txt fájl létrehozása");
             // Overwrites kepviselok.txt in the working directory on every run.
-            Kepviselo.ValosztokeruletiGyoztesek(kepviselok);
+            Kepviselo.ValasztokeruletiGyoztesek(kepviselok);
         }
     }
 }

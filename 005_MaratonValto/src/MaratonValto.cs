@@ -55,12 +55,12 @@ namespace MaratonValto
         public string Fnev { get; set; }
         public int Szulev { get; set; }
         public int Szulho { get; set; }
-        public Futo(int csapat, int ffi, int fid, string fnevm, int szulev, int szulho)
+        public Futo(int csapat, int ffi, int fid, string fnev, int szulev, int szulho)
         {
             Csapat = csapat;
             Ffi = ffi;
             Fid = fid;
-            Fnev = fnevm;
+            Fnev = fnev;
             Szulev = szulev;
             Szulho = szulho;
         }

@@ -30,8 +30,8 @@ namespace UnitTests.Tests
         [TestMethod]
         public void GetNullTest()
         {
-            object ouput = meow.GetNull();
-            Assert.IsNull(ouput);
+            object output = meow.GetNull();
+            Assert.IsNull(output);
         }
 
         [TestMethod]

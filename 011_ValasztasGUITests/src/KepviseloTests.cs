@@ -44,9 +44,9 @@ namespace ValasztasGUI.Tests
         }
 
         [TestMethod]
-        public void ValosztokeruletiGyoztesek_writes_each_districts_top_vote_getter()
+        public void ValasztokeruletiGyoztesek_writes_each_districts_top_vote_getter()
         {
-            Kepviselo.ValosztokeruletiGyoztesek(kepviselok);
+            Kepviselo.ValasztokeruletiGyoztesek(kepviselok);
             CollectionAssert.AreEqual(new[] { "1 Kiss Béla HEP", "2 Szabó Endre -" }, File.ReadAllLines("nyertesek.txt"));
         }
     }
