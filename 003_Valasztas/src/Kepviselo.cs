@@ -37,12 +37,12 @@ namespace Valasztas
                 }
                 // Each line must have at least five space-separated fields: district, votes,
                 // surname, given name, party; fewer throws IndexOutOfRangeException.
-                string[] index = sor.Trim().Split(' ');
-                Kepviselo k = new Kepviselo(Convert.ToInt32(index[0]),
-                                                Convert.ToInt32(index[1]),
-                                                index[2],
-                                                index[3],
-                                                index[4]);
+                string[] adatok = sor.Trim().Split(' ');
+                Kepviselo k = new Kepviselo(Convert.ToInt32(adatok[0]),
+                                                Convert.ToInt32(adatok[1]),
+                                                adatok[2],
+                                                adatok[3],
+                                                adatok[4]);
                 lista.Add(k);
             }
             sr.Close();
@@ -107,11 +107,11 @@ namespace Valasztas
                 group jelolt by jelolt.Kerulet;
 
             StreamWriter sw = new StreamWriter("kepviselok.txt", false);
-            foreach (var gyoztes in gyoztesKeruletek)
+            foreach (var kerulet in gyoztesKeruletek)
             {
                 // Last() is taken as the district winner.
-                var eredmenysor = gyoztes.Last();
-                sw.WriteLine($"{eredmenysor.Kerulet} {eredmenysor.VezetekNev} {eredmenysor.KeresztNev} {eredmenysor.Part}");
+                var gyoztes = kerulet.Last();
+                sw.WriteLine($"{gyoztes.Kerulet} {gyoztes.VezetekNev} {gyoztes.KeresztNev} {gyoztes.Part}");
             }
             sw.Close();
         }

@@ -20,15 +20,15 @@ namespace MaratonValto
         {
             // Expects at least eight semicolon-separated fields in a fixed order; fewer throws
             // IndexOutOfRangeException, a non-numeric field throws FormatException.
-            var tmp = sor.Split(';');
-            int fid = int.Parse(tmp[0]);
-            string fnev = tmp[1];
-            int szulev = int.Parse(tmp[2]);
-            int szulho = int.Parse(tmp[3]);
-            int csapat = int.Parse(tmp[4]);
-            int ffi = int.Parse(tmp[5]);
-            int kor=int.Parse(tmp[6]);
-            int ido = int.Parse(tmp[7]);
+            var adatok = sor.Split(';');
+            int fid = int.Parse(adatok[0]);
+            string fnev = adatok[1];
+            int szulev = int.Parse(adatok[2]);
+            int szulho = int.Parse(adatok[3]);
+            int csapat = int.Parse(adatok[4]);
+            int ffi = int.Parse(adatok[5]);
+            int kor=int.Parse(adatok[6]);
+            int ido = int.Parse(adatok[7]);
             var futo = new Futo(csapat, ffi, fid, fnev, szulev, szulho);
             return new Eredmeny(ido, kor, futo);
 
@@ -37,14 +37,14 @@ namespace MaratonValto
         public static List<Eredmeny> LoadFromCsv(string fname)
         {
             var tomb = File.ReadAllLines(fname);
-            var ls = new List<Eredmeny>();
+            var eredmenyek = new List<Eredmeny>();
             // Starts at 1 to skip the header row; every later line must parse, and a blank or
             // malformed line throws.
             for (int i = 1; i < tomb.Length; i++)
             {
-                ls.Add(Eredmeny.Parse(tomb[i]));
+                eredmenyek.Add(Eredmeny.Parse(tomb[i]));
             }
-            return ls;
+            return eredmenyek;
         }
     }
     public class Futo
@@ -76,7 +76,7 @@ namespace MaratonValto
             double atlag =eredmenyek.Average(x => x.Ido);
             Console.WriteLine($"\tA versenyzők átlagos ideje: {Math.Round(atlag, 2)}");
             Console.WriteLine("7. Feladat");
-            List<Eredmeny> ls = new List<Eredmeny>();
+            List<Eredmeny> gyorsak = new List<Eredmeny>();
             // Times are compared in the same unit as Ido, taken here as seconds: 30 * 60 = 1800.
             int idolimit =30 * 60;
             foreach (var i in eredmenyek)
@@ -85,7 +85,7 @@ namespace MaratonValto
                 // * 60 are dropped.
                 if (!(idolimit < i.Ido))
                 {
-                    ls.Add(i);
+                    gyorsak.Add(i);
                 }
             }
             try
@@ -93,7 +93,7 @@ namespace MaratonValto
                 string fname2 = "gyorsak.txt";
                 FileStream stream = new FileStream(fname2, FileMode.Create, FileAccess.Write);
                 StreamWriter writer = new StreamWriter(stream);
-                foreach (var i in ls)
+                foreach (var i in gyorsak)
                 {
                     writer.WriteLine($"{i.Versenyzo.Fid} {i.Versenyzo.Fnev} {i.Ido}");
                 }
@@ -111,39 +111,39 @@ namespace MaratonValto
                 Console.WriteLine("A gyorsak.txt állomány létrehozva.");
             }
             Console.WriteLine("8. Feladat:");
-            Dictionary<int, int> keyval = new Dictionary<int, int>();
+            Dictionary<int, int> csapatIdok = new Dictionary<int, int>();
             foreach (var i in eredmenyek)
             {
                 // First result for a team seeds its total; later ones add to it, e.g. 1500 and
                 // 1700 give 3200.
-                if (!keyval.ContainsKey(i.Versenyzo.Csapat))
+                if (!csapatIdok.ContainsKey(i.Versenyzo.Csapat))
                 {
-                    keyval.Add(i.Versenyzo.Csapat, i.Ido);
+                    csapatIdok.Add(i.Versenyzo.Csapat, i.Ido);
                 }
                 else
                 {
-                    keyval[i.Versenyzo.Csapat] += i.Ido;
+                    csapatIdok[i.Versenyzo.Csapat] += i.Ido;
                 }
             }
-            foreach (var i in keyval)
+            foreach (var i in csapatIdok)
             {
                 Console.WriteLine($"Csapat: {i.Key} Idő: {i.Value}");
             }
 
             // Min throws on an empty dictionary, which happens when the file has only its header
             // row; Average above throws first in that case.
-            int min=keyval.Min(x => x.Value);//legkissebb csapatidő
-            int temp = 0;
-            foreach (var i in keyval)
+            int min=csapatIdok.Min(x => x.Value);//legkissebb csapatidő
+            int leggyorsabbCsapat = 0;
+            foreach (var i in csapatIdok)
             {
                 // On a tie the loop keeps overwriting, so the team printed is the last one with
                 // the minimum in dictionary enumeration order.
                 if (i.Value == min)
                 {
-                    temp=i.Key;//legkissebb csapatidőhöz tartozó csapat id;
+                    leggyorsabbCsapat=i.Key;//legkissebb csapatidőhöz tartozó csapat id;
                 }
             }
-            Console.WriteLine(temp);
+            Console.WriteLine(leggyorsabbCsapat);
         }
         
     }

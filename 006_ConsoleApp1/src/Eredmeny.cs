@@ -28,8 +28,8 @@ namespace ConsoleApp1
                 int magassag = Convert.ToInt32(darab[5]);
                 double ido = Convert.ToDouble(darab[6].Replace(',', '.'), CultureInfo.InvariantCulture);
                 string orszag = darab[7].Trim();
-                Maszo Maszo = new Maszo(azon, nev, szev, sho, nem, magassag, ido, orszag);
-                maszoList.Add(Maszo);
+                Maszo maszo = new Maszo(azon, nev, szev, sho, nem, magassag, ido, orszag);
+                maszoList.Add(maszo);
             }
         }
         public static double AtlagosIdo()
