@@ -134,7 +134,8 @@ namespace ValasztasGUI
     {
         public MainWindow()
         {
-            InitializeComponent();        }
+            InitializeComponent();
+        }
 
         private void MenuItem_Click(object sender, RoutedEventArgs e)
         {

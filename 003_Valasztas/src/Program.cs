@@ -8,8 +8,7 @@ namespace Valasztas
         static void Main(string[] args)
         {
             string path = "szavazatok.txt";
-            List<Kepviselo> kepviselok = new List<Kepviselo>();
-            kepviselok = Kepviselo.LoadFromTxt(path);
+            List<Kepviselo> kepviselok = Kepviselo.LoadFromTxt(path);
 
             Console.Write("Add meg a keresett képviselő nevét:\t");
             // The name is split on single spaces, so only the first two words are compared, as

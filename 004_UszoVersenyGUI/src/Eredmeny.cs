@@ -41,7 +41,7 @@ namespace UszoVersenyGUI
         /// </summary>
         public static double AtlagosUszasiIdo()
         {
-            return Convert.ToDouble(eredmenyek.Average(x => x.uszoido));
+            return eredmenyek.Average(x => x.uszoido);
         }
 
         public static void Gyorsak()
